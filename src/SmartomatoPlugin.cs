@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Text;
+using System.Windows;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.Wpf;
+using Resto.Front.Api;
+using Resto.Front.Api.Attributes;
+using Resto.Front.Api.Attributes.JetBrains;
+using Resto.Front.Api.UI;
+using Resto.Front.Api.Data.Common;
+using System.Runtime.ExceptionServices;
+using System.Security;
+using System.Windows.Forms;
+using LormeDor.Front.LorvoVik.Properties;
+using LormeDor.Front.UI;
+
+namespace LormeDor.Front.LorvoVik
+{
+    [PluginLicenseModuleId(21016318)]
+    [UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
+    public class SmartomatoPlugin : IFrontPlugin
+    {
+        /// <summary>
+        /// Все подписки плагина хранятся в этом списке.
+        /// Не удаляйте эту строку
+        /// </summary>
+        private Stack<IDisposable> _subscriptions { get; set; }
+        private readonly string _source = $"Smartomato Plugin";
+        
+        public SmartomatoPlugin()
+        {
+            PluginContext.Operations.AddNotificationMessage(_source + " запущен", _source, TimeSpan.FromSeconds(30));
+            _subscriptions = new Stack<IDisposable>();
+            // The menu button's subscription is pushed onto the stack so Dispose releases it when
+            // the plugin unloads.
+            _subscriptions.Push(PluginContext.Operations.AddButtonToPluginsMenu("Смартомато", OpenUrlInBrowser));
+        }
+        
+        private void OpenUrlInBrowser(ValueTuple<IViewManager, IReceiptPrinter> obj)
+        {
+            try
+            {
+                // The window is built on the UI dispatcher because WPF windows must be created on
+                // a thread with a dispatcher.
+                UiDispatcher.DispatcherCallback(() =>
+                {
+                    var window = new WebView2
+                    {
+                        WindowStartupLocation = WindowStartupLocation.CenterScreen
+                    };
+                    PluginContext.Log.Info($"Window inited");
+                    // Setting Visibility shows the window without a modal loop, so the menu call
+                    // returns at once.
+                    window.Visibility = Visibility.Visible;
+                    window.Topmost = true;
+                    PluginContext.Log.Info($"Window shown!");
+                });
+            }
+            catch (Exception exception)
+            {
+                // Item1 is the view manager passed with the button press and is used to show the
+                // error to the cashier.
+                obj.Item1.ShowErrorPopup("Error of opening site");
+                PluginContext.Log.Error($"OpenUrlInBrowser error \n{exception}");
+            }
+        }
+        
+        /// <summary>
+        /// Disposes every subscription on the stack, including the menu button added in the
+        /// constructor.
+        /// </summary>
+        public void Dispose()
+        {
+            //очистка всех подписок
+            foreach (var item in _subscriptions)
+            {
+                item.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using LormeDor.Front.LorvoVik.Properties;
+using Microsoft.Web.WebView2.Core;
+using Resto.Front.Api;
+using Screen = System.Windows.Forms.Screen;
+
+namespace LormeDor.Front.LorvoVik
+{
+    public partial class WebView2
+    {
+        public WebView2()
+        {
+            string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            string cacheFolder = System.IO.Path.Combine(folderPath, "WindowsFormsWebView2");
+            PluginContext.Log.Info($"folderPath: {folderPath}; cacheFolder {cacheFolder}");
+            InitializeComponent();
+            InitializeAsync(cacheFolder);
+            webView.Source = new Uri(Settings.Default.URL);
+            // Get screem x size
+            var screen = Screen.PrimaryScreen;
+            var screedWidth = screen.Bounds.Width;
+            var screenHeight = screen.Bounds.Height;
+            // Width and height are capped together: if either setting exceeds the primary screen,
+            // both sides become screen size minus 150.
+            if (Settings.Default.Width > screedWidth || Settings.Default.Height > screenHeight)
+            {
+                // Example: on a 1920 by 1080 screen an oversized setting gives a 1770 by 930
+                // window.
+                Width = screedWidth - 150;
+                Height = screenHeight- 150;
+            }
+            else
+            {
+                Width = Settings.Default.Width;
+                Height = Settings.Default.Height;
+            }
+            CloseBrowser.Visibility = Visibility.Visible;
+            Closed += WebView2_Closed;
+        }
+
+        private void WebView2_Closed(object sender, EventArgs e)
+        {
+            // Unsubscribing first keeps the handler from holding the window after it closes.
+            Closed -= WebView2_Closed;
+            webView.Dispose();
+        }
+
+        private async void InitializeAsync(string path)
+        {
+            await webView.EnsureCoreWebView2Async();
+            // The environment places the browser's user data folder under local application data
+            // rather than beside the host program.
+            var env = await CoreWebView2Environment.CreateAsync(null, path);
+            await webView.EnsureCoreWebView2Async(env);
+        }
+
+        private void CloseBrowser_Click(object sender, RoutedEventArgs e)
+        {
+            // Hiding keeps the window and its loaded page; Closed and the disposal of webView run
+            // only on a real close.
+            Hide();
+        }
+    }
+}
