@@ -17,7 +17,6 @@ namespace LormeDor.Front.LorvoVik
             PluginContext.Log.Info($"folderPath: {folderPath}; cacheFolder {cacheFolder}");
             InitializeComponent();
             InitializeAsync(cacheFolder);
-            webView.Source = new Uri(Settings.Default.URL);
             // Get screem x size
             var screen = Screen.PrimaryScreen;
             var screedWidth = screen.Bounds.Width;
@@ -49,11 +48,11 @@ namespace LormeDor.Front.LorvoVik
 
         private async void InitializeAsync(string path)
         {
-            await webView.EnsureCoreWebView2Async();
             // The environment places the browser's user data folder under local application data
             // rather than beside the host program.
             var env = await CoreWebView2Environment.CreateAsync(null, path);
             await webView.EnsureCoreWebView2Async(env);
+            webView.Source = new Uri(Settings.Default.URL);
         }
 
         private void CloseBrowser_Click(object sender, RoutedEventArgs e)
