@@ -11,7 +11,7 @@ namespace LormeDor.Front.UI
     /// </summary>
     public static class UiDispatcher
     {
-        private static readonly Lazy<Dispatcher> Dispatcher = new Lazy<Dispatcher>(StartDispatcher);
+        private static readonly Lazy<Dispatcher> SharedDispatcher = new Lazy<Dispatcher>(StartDispatcher);
 
         /// <summary>Runs the callback on the UI thread, waits for it and rethrows its exception.</summary>
         public static void DispatcherCallback(Action callback)
@@ -20,7 +20,7 @@ namespace LormeDor.Front.UI
             using (var done = new ManualResetEventSlim())
             {
                 // BeginInvoke and a wait, as Invoke from another thread never returns under Mono.
-                Dispatcher.Value.BeginInvoke(DispatcherPriority.Normal, (Action)(() =>
+                SharedDispatcher.Value.BeginInvoke(DispatcherPriority.Normal, (Action)(() =>
                 {
                     try
                     {
@@ -47,9 +47,9 @@ namespace LormeDor.Front.UI
             {
                 var thread = new Thread(() =>
                 {
-                    dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+                    dispatcher = Dispatcher.CurrentDispatcher;
                     ready.Set();
-                    System.Windows.Threading.Dispatcher.Run();
+                    Dispatcher.Run();
                 })
                 {
                     IsBackground = true,
