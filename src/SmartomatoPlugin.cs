@@ -42,13 +42,14 @@ namespace LormeDor.Front.LorvoVik
             try
             {
                 // The window is built on the UI dispatcher because WPF windows must be created on
-                // a thread with a dispatcher.
+                // a thread with a dispatcher. A window hidden by "Закрыть" is shown again rather than
+                // built anew.
                 UiDispatcher.DispatcherCallback(() =>
                 {
-                    var window = new WebView2
+                    var window = WebView2.Current ?? (WebView2.Current = new WebView2
                     {
                         WindowStartupLocation = WindowStartupLocation.CenterScreen
-                    };
+                    });
                     PluginContext.Log.Info($"Window inited");
                     // Setting Visibility shows the window without a modal loop, so the menu call
                     // returns at once.

@@ -10,6 +10,9 @@ namespace LormeDor.Front.LorvoVik
 {
     public partial class WebView2
     {
+        /// <summary>The window that the plugins-menu button shows, until it really closes.</summary>
+        internal static WebView2 Current;
+
         public WebView2()
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
@@ -41,8 +44,10 @@ namespace LormeDor.Front.LorvoVik
 
         private void WebView2_Closed(object sender, EventArgs e)
         {
-            // Unsubscribing first keeps the handler from holding the window after it closes.
+            // Unsubscribing first keeps the handler from holding the window after it closes; the
+            // next press of the menu button builds a new one.
             Closed -= WebView2_Closed;
+            Current = null;
             webView.Dispose();
         }
 
