@@ -20,17 +20,17 @@ namespace LormeDor.Front.LorvoVik
             PluginContext.Log.Info($"folderPath: {folderPath}; cacheFolder {cacheFolder}");
             InitializeComponent();
             InitializeAsync(cacheFolder);
-            // Get screem x size
+            // Get screen x size
             var screen = Screen.PrimaryScreen;
-            var screedWidth = screen.Bounds.Width;
+            var screenWidth = screen.Bounds.Width;
             var screenHeight = screen.Bounds.Height;
             // Width and height are capped together: if either setting exceeds the primary screen,
             // both sides become screen size minus 150.
-            if (Settings.Default.Width > screedWidth || Settings.Default.Height > screenHeight)
+            if (Settings.Default.Width > screenWidth || Settings.Default.Height > screenHeight)
             {
                 // Example: on a 1920 by 1080 screen an oversized setting gives a 1770 by 930
                 // window.
-                Width = screedWidth - 150;
+                Width = screenWidth - 150;
                 Height = screenHeight- 150;
             }
             else
