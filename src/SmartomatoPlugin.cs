@@ -1,18 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing.Text;
 using System.Windows;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.Wpf;
 using Resto.Front.Api;
 using Resto.Front.Api.Attributes;
 using Resto.Front.Api.Attributes.JetBrains;
 using Resto.Front.Api.UI;
 using Resto.Front.Api.Data.Common;
-using System.Runtime.ExceptionServices;
-using System.Security;
-using System.Windows.Forms;
-using LormeDor.Front.LorvoVik.Properties;
 using LormeDor.Front.UI;
 
 namespace LormeDor.Front.LorvoVik
